@@ -33,7 +33,7 @@ namespace KNmTelvelioServer
             Thread.Sleep(Timeout.Infinite);
         }
 
-        void LoggedIn()
+        void RequireLogin()
         {
             if (user == null) throw new FaultException("No ProgramLogin in this session");
         }
@@ -49,7 +49,7 @@ namespace KNmTelvelioServer
 
         public object AS_ApplyUpdates(string ProviderName, object Delta, int MaxErrors, out int ErrorCount, ref object OwnerData)
         {
-            LoggedIn();
+            RequireLogin();
             lock (Data) Data[ProviderName] = Delta;
             ErrorCount = 0;
             return null;
@@ -57,7 +57,7 @@ namespace KNmTelvelioServer
 
         public object AS_GetRecords(string ProviderName, int Count, out int RecsOut, int Options, string CommandText, ref object[] Params, ref object OwnerData)
         {
-            LoggedIn();
+            RequireLogin();
             RecsOut = 1;
             OwnerData = string.Join(",", Params);
             return Kept(Data, ProviderName);
@@ -65,31 +65,31 @@ namespace KNmTelvelioServer
 
         public object AS_DataRequest(string ProviderName, object[] Data)
         {
-            LoggedIn();
+            RequireLogin();
             return string.Join(",", Data);
         }
 
         public object AS_GetProviderNames()
         {
-            LoggedIn();
+            RequireLogin();
             lock (Data) return string.Join(",", Data.Keys);
         }
 
         public object AS_GetParams(string ProviderName, ref object OwnerData)
         {
-            LoggedIn();
+            RequireLogin();
             return Kept(Params, ProviderName);
         }
 
         public object AS_RowRequest(string ProviderName, object Row, int RequestType, ref object OwnerData)
         {
-            LoggedIn();
+            RequireLogin();
             return Kept(Data, ProviderName);
         }
 
         public void AS_Execute(string ProviderName, string CommandText, ref object Params, ref object OwnerData)
         {
-            LoggedIn();
+            RequireLogin();
             lock (KNmTelvelioService.Params) KNmTelvelioService.Params[ProviderName] = Params;
         }
 
@@ -109,7 +109,7 @@ namespace KNmTelvelioServer
 
         public int Generic(object[] pDataIN, out object[] pDataOUT)
         {
-            LoggedIn();
+            RequireLogin();
             List<object> output = new List<object> { user, company };
             output.AddRange(pDataIN);
             pDataOUT = output.ToArray();
@@ -118,38 +118,38 @@ namespace KNmTelvelioServer
 
         public DateTime BuscarFechaServidor()
         {
-            LoggedIn();
+            RequireLogin();
             return DateTime.Now;
         }
 
         public void ActualizarSalidas(string pStCodProg)
         {
-            LoggedIn();
+            RequireLogin();
             if (string.IsNullOrEmpty(pStCodProg)) throw new FaultException("Empty program code");
             salidas.Add(pStCodProg);
         }
 
         public void BuscarPathProgramaArreglo(object[] pArrPrograma, string pStParams, string pStTipUsua, string pStCodUsua, out object[] pDataOUT)
         {
-            LoggedIn();
+            RequireLogin();
             pDataOUT = Array.ConvertAll(pArrPrograma, program => (object)(pStParams + "/" + program));
         }
 
         public int GenerarRMT(object[] pDataIN)
         {
-            LoggedIn();
+            RequireLogin();
             return pDataIN.Length;
         }
 
         public void AsignaEmpresa(object[] pDataIN)
         {
-            LoggedIn();
+            RequireLogin();
             company = (string)pDataIN[0];
         }
 
         public int EjecutarSQL(object[] pDataIN, out object[] pDataOUT, out string pStError)
         {
-            LoggedIn();
+            RequireLogin();
             pDataOUT = null;
             pStError = null;
             string statement = pDataIN[0] as string;
@@ -164,7 +164,7 @@ namespace KNmTelvelioServer
 
         public int Progreso(object[] pDataIn, out object[] pDataOut, out string pStError)
         {
-            LoggedIn();
+            RequireLogin();
             pDataOut = null;
             pStError = null;
             string name = (string)pDataIn[0];
@@ -180,7 +180,7 @@ namespace KNmTelvelioServer
 
         public int Procesar(object[] pDataIn, out object[] pDataOut, out string pStError)
         {
-            LoggedIn();
+            RequireLogin();
             string name = (string)pDataIn[0];
             processes[name] = 0;
             pDataOut = new object[] { name };
