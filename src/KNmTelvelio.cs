@@ -317,8 +317,12 @@ namespace KNmTelvelioBD
         {
             g_valueA = valueA;
             g_valueB = valueB;
-            // Each call replaces the channel without closing the previous one. The values are kept
-            // so that InicializaServer can rebuild the same endpoint.
+            // Each call aborts the previous channel, which may be faulted, and replaces it. The values
+            // are kept so that InicializaServer can rebuild the same endpoint.
+            if (com != null)
+            {
+                ((ICommunicationObject)com).Abort();
+            }
             com = (new ServiceWrapper<IKNmTelvelioWCF>(valueA, valueB)).Channel;
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.ServiceModel;
 using KNmTelvelioBD;
@@ -118,10 +119,12 @@ public class KNmTelvelioTests : IDisposable
     public void ReconnectsAndLogsInAgainAfterTheServerDrops()
     {
         Login("ana");
+        object dropped = typeof(KNmTelvelio).GetField("com", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(appServer);
         appServer.AS_ApplyUpdates("Reconnect", "kept", 0, out count, ref ownerData);
         host.Abort();
         host = KNmTelvelioService.Open(port);
         Assert.Equal("kept", GetRecords("Reconnect", "x"));
+        Assert.Equal(CommunicationState.Closed, ((ICommunicationObject)dropped).State);
         host.Abort();
         host = KNmTelvelioService.Open(port);
         Assert.Equal(0, appServer.EjecutarSQL(new object[] { "SELECT 1" }, out dataOut, out error));
