@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Runtime.InteropServices;
 using KNmTelvelioBD.ServiceReference;
 using System.ServiceModel;
@@ -96,7 +95,7 @@ namespace KNmTelvelioBD
                 return result_AS_ApplyUpdates2;
 
             }
-            catch (System.TimeoutException ex)
+            catch (System.TimeoutException)
             {
                 // TimeoutException does not derive from CommunicationException, so it needs its
                 // own reconnect path.
@@ -156,7 +155,7 @@ namespace KNmTelvelioBD
                 return result_AS_GetRecords;
 
             }
-            catch (System.TimeoutException ex)
+            catch (System.TimeoutException)
             {
                 InicializaServer();
                 object result_AS_GetRecords = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref aux_, ref OwnerData);
@@ -551,7 +550,7 @@ namespace KNmTelvelioBD
             {
                 throw new System.Runtime.InteropServices.COMException(ex.Message);
             }
-            catch (CommunicationException ex)
+            catch (CommunicationException)
             {
                 // The retry recasts pDataIN because the locals of the try block are out of scope
                 // here. It uses the same input as the first attempt.
@@ -564,7 +563,7 @@ namespace KNmTelvelioBD
                 return result_EjecutarSQL;
 
             }
-            catch (System.TimeoutException ex)
+            catch (System.TimeoutException)
             {
                 InicializaServer();
 
@@ -595,7 +594,7 @@ namespace KNmTelvelioBD
             {
                 throw new System.Runtime.InteropServices.COMException(ex.Message);
             }
-            catch (CommunicationException ex)
+            catch (CommunicationException)
             {
                 // This follows the same single reconnect and retry as EjecutarSQL. A second
                 // failure propagates unwrapped.
@@ -608,7 +607,7 @@ namespace KNmTelvelioBD
                 return result_Progreso;
 
             }
-            catch (System.TimeoutException ex)
+            catch (System.TimeoutException)
             {
                 InicializaServer();
 
