@@ -340,7 +340,7 @@ namespace KNmTelvelioBD
                 object[] resultado;
                 int result_ProgramLogin = com.ProgramLogin(r_data_in, out resultado, out p_txtError);
                 p_data_out = resultado;
-                return (result_ProgramLogin);
+                return result_ProgramLogin;
             }
             catch (FaultException ex)
             {
@@ -490,8 +490,7 @@ namespace KNmTelvelioBD
             try
             {
                 object[] aux = (object[])pDataIN;
-                int result_GenerarRMT = com.GenerarRMT(aux);
-                return result_GenerarRMT;
+                return com.GenerarRMT(aux);
             }
             catch (FaultException ex)
             {
