@@ -123,21 +123,21 @@ namespace KNmTelvelioBD
             if (CommandText == null) CommandText = "";
             if (Params is System.DBNull) Params = "";
             object[] aux = new object[1];
-            object[] aux_;
+            object[] arrParams;
             if ((Params == null) || !(Params is object[]) || (Params is System.DBNull))
             {
                 aux[0] = Params;
-                aux_ = aux;
+                arrParams = aux;
             }
             else
             {
                 // An array passed by COM goes through as is, and the service may update it through
                 // ref.
-                aux_ = (object[])Params;
+                arrParams = (object[])Params;
             }
             try
             {
-                object result_AS_GetRecords = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref aux_, ref OwnerData);
+                object result_AS_GetRecords = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref arrParams, ref OwnerData);
                 // Params is always reset to an empty string after the call. Values the service
                 // puts back into the array are not returned to the caller.
                 Params = "";
@@ -150,7 +150,7 @@ namespace KNmTelvelioBD
             catch (CommunicationException)
             {
                 InicializaServer();
-                object result_AS_GetRecords = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref aux_, ref OwnerData);
+                object result_AS_GetRecords = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref arrParams, ref OwnerData);
                 Params = "";
                 return result_AS_GetRecords;
 
@@ -158,7 +158,7 @@ namespace KNmTelvelioBD
             catch (System.TimeoutException)
             {
                 InicializaServer();
-                object result_AS_GetRecords = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref aux_, ref OwnerData);
+                object result_AS_GetRecords = com.AS_GetRecords(ProviderName, Count, out RecsOut, Options, CommandText, ref arrParams, ref OwnerData);
                 Params = "";
                 return result_AS_GetRecords;
 
@@ -171,12 +171,12 @@ namespace KNmTelvelioBD
         
         public object AS_DataRequest(string ProviderName, object Data)
         {
-            object[] aux_x;
+            object[] arrData;
             // Any value that is not DBNull is cast to object[] outside the try block. A non-array
             // value raises InvalidCastException without the COMException wrapping.
             if (!(Data is System.DBNull))
             {
-                aux_x = (object[])Data;
+                arrData = (object[])Data;
             }
             else
             {
@@ -184,11 +184,11 @@ namespace KNmTelvelioBD
                 // DBNull becomes a one-element array holding an empty string, because the contract
                 // does not accept a scalar.
                 aux[0] = "";
-                aux_x = aux;
+                arrData = aux;
             }
             try
             {
-                return com.AS_DataRequest(ProviderName, aux_x);
+                return com.AS_DataRequest(ProviderName, arrData);
             }
             catch (FaultException ex)
             {
@@ -199,7 +199,7 @@ namespace KNmTelvelioBD
                 // Only dropped connections reconnect and retry here. Timeouts are reported with
                 // Message and no retry.
                 InicializaServer();
-                return com.AS_DataRequest(ProviderName, aux_x);
+                return com.AS_DataRequest(ProviderName, arrData);
             }
             catch (System.TimeoutException ex)
             {
